@@ -36,7 +36,7 @@ public class gui_manager : MonoBehaviour
 	public gui_manager()
 	{
 		this.button1 = new Rect((float)500, (float)10, (float)350, (float)260);
-		this.button2 = new Rect((float)300, (float)10, (float)350, (float)260);
+		this.button2 = new Rect((float)300, (float)10, (float)350, (float)60);
 	}
 
 	public void Start()

@@ -434,7 +434,6 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random generator = new System.Random();
-		public static int seed { set { generator = new System.Random(value); } }
 		public static float value => (float)generator.NextDouble();
 		public static float Range(float min, float max) => min + value * (max - min);
 		public static int Range(int min, int max) => generator.Next(min, max);
