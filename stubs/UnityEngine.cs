@@ -3,7 +3,6 @@
 // the simple physics, GUI buttons and input are real. Engine.cs runs the frames.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 
 namespace UnityEngine
