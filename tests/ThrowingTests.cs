@@ -42,7 +42,7 @@ public class ThrowingTests
 	}
 
 	[Fact]
-	public void About_one_enemy_in_ten_is_big()
+	public void Some_enemies_come_big_at_scale_1_5_and_mass_2_3()
 	{
 		Play.Load("anim");
 		Play.Frames(1);
