@@ -90,6 +90,7 @@ public class create_enemies : MonoBehaviour
 				localScale = element_enemyx.transform.localScale;
 				localScale.y = 1f;
 				element_enemyx.transform.localScale = localScale;
+				element_enemyx.rigidbody2D.mass = 1f;
 				UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.5f, 7f), (float)UnityEngine.Random.Range(0, 12)), Quaternion.identity);
 			}
 		}

@@ -42,7 +42,7 @@ public class ThrowingTests
 	}
 
 	[Fact]
-	public void Some_enemies_come_big_at_scale_1_5_and_mass_2_3()
+	public void Some_enemies_come_big_at_scale_1_5_and_mass_2_3_and_the_next_normal_one_at_1()
 	{
 		Play.Load("anim");
 		Play.Frames(1);
@@ -52,6 +52,12 @@ public class ThrowingTests
 		}
 		GameObject big = Enemies.First(e => e.GetComponent<enemy_movement>().i_big);
 		Assert.Equal((1.5f, 1.5f, 2.3f), (big.transform.localScale.x, big.transform.localScale.y, big.rigidbody2D.mass));
+		GameObject normal = Spawn();
+		for (int i = 0; i < 200 && normal.GetComponent<enemy_movement>().i_big; i++)
+		{
+			normal = Spawn();
+		}
+		Assert.Equal((1f, 1f, 1f), (normal.transform.localScale.x, normal.transform.localScale.y, normal.rigidbody2D.mass));
 	}
 
 	[Fact]
