@@ -33,8 +33,8 @@ public class explosion_controller : MonoBehaviour
 		for (int i = 0; i < array.Length; i++)
 		{
 			float num = Vector2.Distance(array[i].transform.position, gameObject.transform.position);
-			// Enemies within 3.3 units are killed and score; all enemies are pushed.
-			if (num < 3.3f)
+			// Enemies within 3.3 units not already killed are killed and score; all enemies are pushed.
+			if (num < 3.3f && !((enemy_movement)array[i].GetComponent(typeof(enemy_movement))).has_collided)
 			{
 				array[i].SendMessage("kill_element", 0);
 				notices.SendMessage("update_points", 1);
