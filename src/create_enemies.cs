@@ -77,7 +77,7 @@ public class create_enemies : MonoBehaviour
 				localScale.y = 1.5f;
 				element_enemyx.transform.localScale = localScale;
 				element_enemyx.rigidbody2D.mass = 2.3f;
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.9f, 7f), (float)UnityEngine.Random.Range(0, 8)), Quaternion.identity);
+				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.9f, 7f), UnityEngine.Random.Range(0, 8)), Quaternion.identity);
 				// make_big marks the spawned instance big, so it needs two heavy box hits before
 				// going down.
 				gameObject.SendMessage("make_big", 1);
@@ -91,7 +91,7 @@ public class create_enemies : MonoBehaviour
 				localScale.y = 1f;
 				element_enemyx.transform.localScale = localScale;
 				element_enemyx.rigidbody2D.mass = 1f;
-				UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.5f, 7f), (float)UnityEngine.Random.Range(0, 12)), Quaternion.identity);
+				UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.5f, 7f), UnityEngine.Random.Range(0, 12)), Quaternion.identity);
 			}
 		}
 		count_time += 1uL;

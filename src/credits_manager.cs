@@ -42,8 +42,8 @@ public class credits_manager : MonoBehaviour
 	/// </summary>
 	public virtual Rect centerRectangle(Rect someRect, int displace)
 	{
-		someRect.x = ((float)Screen.width - someRect.width) / 2f;
-		someRect.y = (float)displace + ((float)Screen.height - someRect.height) / 2f;
+		someRect.x = (Screen.width - someRect.width) / 2f;
+		someRect.y = displace + (Screen.height - someRect.height) / 2f;
 		return someRect;
 	}
 

@@ -35,8 +35,8 @@ public class gui_manager : MonoBehaviour
 
 	public gui_manager()
 	{
-		this.button1 = new Rect((float)500, (float)10, (float)350, (float)260);
-		this.button2 = new Rect((float)300, (float)10, (float)350, (float)60);
+		this.button1 = new Rect(500f, 10f, 350f, 260f);
+		this.button2 = new Rect(300f, 10f, 350f, 60f);
 	}
 
 	public void Start()
@@ -85,7 +85,7 @@ public class gui_manager : MonoBehaviour
                     // called "AdMobPlugin" when the last life is lost.
                     GameObject gameObject = GameObject.Find("AdMobPlugin");
 					{
-						gameObject.SendMessage("StopShowing", (object)"");
+						gameObject.SendMessage("StopShowing", "");
 						this.life_heart1.guiTexture.enabled = false;
 						this.camara.GetComponents<AudioSource>()[0].audio.Play();
 						this.is_game_alive = false;
@@ -109,7 +109,7 @@ public class gui_manager : MonoBehaviour
 						}
 						// Removing the "throw_element" component from the camera stops throwing
 						// once the game is over.
-						UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this.camara.transform).GetComponent("throw_element"));
+						UnityEngine.Object.Destroy(this.camara.transform.GetComponent("throw_element"));
 					}
 				}
 				return;
@@ -160,8 +160,8 @@ public class gui_manager : MonoBehaviour
 	/// </summary>
 	public Rect centerRectangle(Rect someRect, int displace)
 	{
-		someRect.x = ((float)Screen.width - someRect.width) / (float)2;
-		someRect.y = (float)displace + ((float)Screen.height - someRect.height) / (float)2;
+		someRect.x = (Screen.width - someRect.width) / 2f;
+		someRect.y = displace + (Screen.height - someRect.height) / 2f;
 		return someRect;
 	}
 

@@ -21,7 +21,7 @@ public class menu_manager : MonoBehaviour
 	public void OnGUI()
 	{
 		Rect rect;
-		rect = new Rect((float)500, (float)10, (float)350, (float)60);
+		rect = new Rect(500f, 10f, 350f, 60f);
 		Rect rect2;
 		// A separate copy, although centerRectangle already receives its Rect by value.
 		rect2 = new Rect(rect.x, rect.y, rect.width, rect.height);
@@ -48,8 +48,8 @@ public class menu_manager : MonoBehaviour
 	/// </summary>
 	public Rect centerRectangle(Rect someRect, int displace)
 	{
-		someRect.x = ((float)Screen.width - someRect.width) / (float)2;
-		someRect.y = (float)displace + ((float)Screen.height - someRect.height) / (float)2;
+		someRect.x = (Screen.width - someRect.width) / 2f;
+		someRect.y = displace + (Screen.height - someRect.height) / 2f;
 		return someRect;
 	}
 

@@ -26,7 +26,7 @@ public class move_terrain : MonoBehaviour
 				this.nocaled = true;
 				// The new piece is placed at this piece's z plus its length, which keeps the
 				// pieces seamless.
-				GameObject.Find("terrain_manager").SendMessage("create_terran", (object)(base.transform.position.z + ((Component)base.transform).GetComponent<Terrain>().terrainData.size.z));
+				GameObject.Find("terrain_manager").SendMessage("create_terran", base.transform.position.z + base.transform.GetComponent<Terrain>().terrainData.size.z);
 			}
 		}
 		// The piece is destroyed once it passes z -2605.

@@ -53,8 +53,8 @@ public class pregame_events : MonoBehaviour
 		this.count = this.count + 1;
 		// spawn_point is where tutorial crates appear. It is turned into a Vector3 with z set to 0
 		// when passed to Instantiate.
-		Vector2 spawn_point = new Vector2((float)-6.632024f  , (float)-1 );
-		Vector2 throw_target = new Vector2((float)4.3f,(float)5.7f);
+		Vector2 spawn_point = new Vector2(-6.632024f, -1f);
+		Vector2 throw_target = new Vector2(4.3f, 5.7f);
 		GameObject gameObject = GameObject.Find("Weapon_2");
 		GameObject gameObject1 = GameObject.Find("Weapon_1");
 		GameObject gameObject2 = GameObject.Find("Weapon_3");
@@ -64,7 +64,7 @@ public class pregame_events : MonoBehaviour
 			GameObject gameObject3 = GameObject.Find("message2");
 			{
 				gameObject3.guiText.enabled = true;
-				this.fis1 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3((float)2.7f , (float)-1.4f , (float)0) , Quaternion.identity);
+				this.fis1 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(2.7f, -1.4f, 0f), Quaternion.identity);
 			}
 		}
 		// Frames 300, 350 and 400 move the highlight across the weapon icons by setting one to
@@ -73,66 +73,66 @@ public class pregame_events : MonoBehaviour
 		{
 			// pixelInset is a struct, so each edit is done on a copy and assigned back.
 			pixelInset = this.logo1.guiTexture.pixelInset;
-			pixelInset.height = (float)60;
+			pixelInset.height = 60f;
 			this.logo1.guiTexture.pixelInset = pixelInset;
 			pixelInset1 = this.logo1.guiTexture.pixelInset;
-			pixelInset1.width = (float)60;
+			pixelInset1.width = 60f;
 			this.logo1.guiTexture.pixelInset = pixelInset1;
 			pixelInset2 = this.logo2.guiTexture.pixelInset;
-			pixelInset2.height = (float)50;
+			pixelInset2.height = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset2;
 			pixelInset3 = this.logo2.guiTexture.pixelInset;
-			pixelInset3.width = (float)50;
+			pixelInset3.width = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset3;
 			pixelInset4 = this.logo3.guiTexture.pixelInset;
-			pixelInset4.height = (float)50;
+			pixelInset4.height = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset4;
 			pixelInset5 = this.logo3.guiTexture.pixelInset;
-			pixelInset5.width = (float)50;
+			pixelInset5.width = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset5;
 		}
 		if (this.count == 350)
 		{
 			pixelInset6 = this.logo2.guiTexture.pixelInset;
-			pixelInset6.height = (float)60;
+			pixelInset6.height = 60f;
 			this.logo2.guiTexture.pixelInset = pixelInset6;
 			pixelInset7 = this.logo2.guiTexture.pixelInset;
-			pixelInset7.width = (float)60;
+			pixelInset7.width = 60f;
 			this.logo2.guiTexture.pixelInset = pixelInset7;
 			pixelInset8 = this.logo1.guiTexture.pixelInset;
-			pixelInset8.height = (float)50;
+			pixelInset8.height = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset8;
 			pixelInset9 = this.logo1.guiTexture.pixelInset;
-			pixelInset9.width = (float)50;
+			pixelInset9.width = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset9;
 			pixelInset10 = this.logo3.guiTexture.pixelInset;
-			pixelInset10.height = (float)50;
+			pixelInset10.height = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset10;
 			pixelInset11 = this.logo3.guiTexture.pixelInset;
-			pixelInset11.width = (float)50;
+			pixelInset11.width = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset11;
 		}
 		if (this.count == 400)
 		{
 			pixelInset12 = this.logo2.guiTexture.pixelInset;
-			pixelInset12.height = (float)50;
+			pixelInset12.height = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset12;
 			pixelInset13 = this.logo2.guiTexture.pixelInset;
-			pixelInset13.width = (float)50;
+			pixelInset13.width = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset13;
 			pixelInset14 = this.logo1.guiTexture.pixelInset;
-			pixelInset14.height = (float)50;
+			pixelInset14.height = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset14;
 			pixelInset15 = this.logo1.guiTexture.pixelInset;
-			pixelInset15.width = (float)50;
+			pixelInset15.width = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset15;
 			Rect rect = this.logo3.guiTexture.pixelInset;
 			{
-				rect.height = (float)60;
+				rect.height = 60f;
 				this.logo3.guiTexture.pixelInset = rect;
 				Rect rect1 = this.logo3.guiTexture.pixelInset;
 				{
-					rect1.width = (float)60;
+					rect1.width = 60f;
 					this.logo3.guiTexture.pixelInset = rect1;
 				}
 			}
@@ -147,7 +147,7 @@ public class pregame_events : MonoBehaviour
 					GameObject gameObject5 = GameObject.Find("message3");
 					{
 						gameObject5.guiText.enabled = true;
-						this.fis2 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3((float)4.68f, (float)-1.9f, 0f), Quaternion.identity);
+						this.fis2 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -1.9f, 0f), Quaternion.identity);
 						GameObject gameObject6 = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
 						{
 							// The force scales with the distance to the target. From (-6.63,-1) to
@@ -155,7 +155,7 @@ public class pregame_events : MonoBehaviour
 							gameObject6.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
 							// The int overload of Random.Range excludes its upper bound, so the
 							// torque is 1, 2 or 3.
-							gameObject6.rigidbody2D.AddTorque((float)UnityEngine.Random.Range(1, 4));
+							gameObject6.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
 						}
 					}
 				}
@@ -163,7 +163,7 @@ public class pregame_events : MonoBehaviour
 		}
 		// The target is reassigned every frame after the frame-440 check, so only the frame-580
 		// throw uses (7.3,0.7).
-		throw_target = new Vector2((float)7.3f, (float)0.7f);
+		throw_target = new Vector2(7.3f, 0.7f);
 		if (this.count == 580)
 		{
 			UnityEngine.Object.Destroy(this.fis1);
@@ -177,11 +177,11 @@ public class pregame_events : MonoBehaviour
 					GameObject gameObject8 = GameObject.Find("message4");
 					{
 						gameObject8.guiText.enabled = true;
-						this.fis3 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3((float)4.68f, (float)-4.9f, 0f), Quaternion.identity);
+						this.fis3 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -4.9f, 0f), Quaternion.identity);
 						GameObject gameObject9 = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
 						{
 							gameObject9.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
-							gameObject9.rigidbody2D.AddTorque((float)UnityEngine.Random.Range(1, 4));
+							gameObject9.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
 						}
 					}
 				}

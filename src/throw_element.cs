@@ -94,7 +94,7 @@ public class throw_element : MonoBehaviour
 		}
 		GameObject thrown = (GameObject)UnityEngine.Object.Instantiate(element, spawn_point, Quaternion.identity);
 		thrown.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
-		thrown.rigidbody2D.AddTorque((float)UnityEngine.Random.Range(1, 4));
+		thrown.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
 	}
 
 	public virtual void Main()
