@@ -29,7 +29,6 @@ public class bird_movement : MonoBehaviour
 		transition = 0;
 		collided = false;
 		cameras = GameObject.Find("Main Camera");
-		float num = UnityEngine.Random.Range(0, 1f);
 		// Sets global gravity, which affects every rigidbody in the scene.
 		Physics.gravity = new Vector3(0f, -17f, 0f);
 	}

@@ -49,13 +49,11 @@ public class child_collision : MonoBehaviour
 		else if (first_collision)
 		{
 			bool flag = false;
-			Vector2 point;
 			for (int i = 0; i < Cb.contacts.Length; i++)
 			{
-				point = Cb.contacts[i].point;
 				// A contact below y -1.8 counts as a landing; scoring happens only once since
 				// first_collision goes false.
-				if (point.y < -1.8f)
+				if (Cb.contacts[i].point.y < -1.8f)
 				{
 					flag = true;
 				}

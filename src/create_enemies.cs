@@ -60,9 +60,8 @@ public class create_enemies : MonoBehaviour
 		if (count_time % (ulong)(120 / intensity) == 0uL)
 		{
 			is_big = false;
-			float value = UnityEngine.Random.value;
 			// About 10% of spawns are big.
-			if (value < 0.1f)
+			if (UnityEngine.Random.value < 0.1f)
 			{
 				is_big = true;
 			}

@@ -42,12 +42,10 @@ public class gui_manager : MonoBehaviour
 	public void Start()
 	{
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		Rect pixelInset;
-		pixelInset = base.guiTexture.pixelInset;
+		Rect pixelInset = base.guiTexture.pixelInset;
 		pixelInset.width = base.guiTexture.pixelInset.width - 50f;
 		base.guiTexture.pixelInset = pixelInset;
-		Rect pixelInset1;
-		pixelInset1 = base.guiTexture.pixelInset;
+		Rect pixelInset1 = base.guiTexture.pixelInset;
 		pixelInset1.height = base.guiTexture.pixelInset.height - 20f;
 		base.guiTexture.pixelInset = pixelInset1;
 		base.guiTexture.texture = this.textura1;

@@ -20,22 +20,18 @@ public class menu_manager : MonoBehaviour
 
 	public void OnGUI()
 	{
-		Rect rect;
-		rect = new Rect(500f, 10f, 350f, 60f);
-		Rect rect2;
-		// A separate copy, although centerRectangle already receives its Rect by value.
-		rect2 = new Rect(rect.x, rect.y, rect.width, rect.height);
+		Rect rect = new Rect(500f, 10f, 350f, 60f);
 		GUIStyle gUIStyle = new GUIStyle("button");
 		gUIStyle.fontSize = 28;
 		if (GUI.Button(this.centerRectangle(rect,60), "Play", gUIStyle))
 		{
 			Application.LoadLevel("black_loading");
 		}
-		if (GUI.Button(this.centerRectangle(rect2,140), "Top scores", gUIStyle))
+		if (GUI.Button(this.centerRectangle(rect,140), "Top scores", gUIStyle))
 		{
 			Application.LoadLevel("top_scores");
 		}
-		if (GUI.Button(this.centerRectangle(rect2,220), "Credits", gUIStyle))
+		if (GUI.Button(this.centerRectangle(rect,220), "Credits", gUIStyle))
 		{
 			Application.LoadLevel("credits");
 		}

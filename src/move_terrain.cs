@@ -13,10 +13,8 @@ public class move_terrain : MonoBehaviour
 
 	public void Update()
 	{
-		Vector3 direction;
-		direction = Vector3.forward;
 		// Moves 0.43 units per frame toward negative z, so the speed depends on the frame rate.
-		base.transform.Translate(direction * (-0.43f));
+		base.transform.Translate(Vector3.forward * -0.43f);
 		if (!(base.transform.position.z > -805f))
 		{
 			// nocaled makes sure the next piece of terrain is requested only once, at or beyond z

@@ -33,133 +33,97 @@ public class pregame_events : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		Rect pixelInset;
-		Rect pixelInset1;
-		Rect pixelInset2;
-		Rect pixelInset3;
-		Rect pixelInset4;
-		Rect pixelInset5;
-		Rect pixelInset6;
-		Rect pixelInset7;
-		Rect pixelInset8;
-		Rect pixelInset9;
-		Rect pixelInset10;
-		Rect pixelInset11;
-		Rect pixelInset12;
-		Rect pixelInset13;
-		Rect pixelInset14;
-		Rect pixelInset15;
 		// Every step below depends on this increment happening first, once per frame.
 		this.count = this.count + 1;
 		// spawn_point is where tutorial crates appear. It is turned into a Vector3 with z set to 0
 		// when passed to Instantiate.
 		Vector2 spawn_point = new Vector2(-6.632024f, -1f);
 		Vector2 throw_target = new Vector2(4.3f, 5.7f);
-		GameObject gameObject = GameObject.Find("Weapon_2");
-		GameObject gameObject1 = GameObject.Find("Weapon_1");
-		GameObject gameObject2 = GameObject.Find("Weapon_3");
 		// Frame 270 shows the first hint and places the finger marker.
 		if (this.count == 270)
 		{
-			GameObject gameObject3 = GameObject.Find("message2");
-			{
-				gameObject3.guiText.enabled = true;
-				this.fis1 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(2.7f, -1.4f, 0f), Quaternion.identity);
-			}
+			GameObject.Find("message2").guiText.enabled = true;
+			this.fis1 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(2.7f, -1.4f, 0f), Quaternion.identity);
 		}
 		// Frames 300, 350 and 400 move the highlight across the weapon icons by setting one to
 		// 60x60 and the others to 50x50.
 		if (this.count == 300)
 		{
 			// pixelInset is a struct, so each edit is done on a copy and assigned back.
-			pixelInset = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset = this.logo1.guiTexture.pixelInset;
 			pixelInset.height = 60f;
 			this.logo1.guiTexture.pixelInset = pixelInset;
-			pixelInset1 = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset1 = this.logo1.guiTexture.pixelInset;
 			pixelInset1.width = 60f;
 			this.logo1.guiTexture.pixelInset = pixelInset1;
-			pixelInset2 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset2 = this.logo2.guiTexture.pixelInset;
 			pixelInset2.height = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset2;
-			pixelInset3 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset3 = this.logo2.guiTexture.pixelInset;
 			pixelInset3.width = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset3;
-			pixelInset4 = this.logo3.guiTexture.pixelInset;
+			Rect pixelInset4 = this.logo3.guiTexture.pixelInset;
 			pixelInset4.height = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset4;
-			pixelInset5 = this.logo3.guiTexture.pixelInset;
+			Rect pixelInset5 = this.logo3.guiTexture.pixelInset;
 			pixelInset5.width = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset5;
 		}
 		if (this.count == 350)
 		{
-			pixelInset6 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset6 = this.logo2.guiTexture.pixelInset;
 			pixelInset6.height = 60f;
 			this.logo2.guiTexture.pixelInset = pixelInset6;
-			pixelInset7 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset7 = this.logo2.guiTexture.pixelInset;
 			pixelInset7.width = 60f;
 			this.logo2.guiTexture.pixelInset = pixelInset7;
-			pixelInset8 = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset8 = this.logo1.guiTexture.pixelInset;
 			pixelInset8.height = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset8;
-			pixelInset9 = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset9 = this.logo1.guiTexture.pixelInset;
 			pixelInset9.width = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset9;
-			pixelInset10 = this.logo3.guiTexture.pixelInset;
+			Rect pixelInset10 = this.logo3.guiTexture.pixelInset;
 			pixelInset10.height = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset10;
-			pixelInset11 = this.logo3.guiTexture.pixelInset;
+			Rect pixelInset11 = this.logo3.guiTexture.pixelInset;
 			pixelInset11.width = 50f;
 			this.logo3.guiTexture.pixelInset = pixelInset11;
 		}
 		if (this.count == 400)
 		{
-			pixelInset12 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset12 = this.logo2.guiTexture.pixelInset;
 			pixelInset12.height = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset12;
-			pixelInset13 = this.logo2.guiTexture.pixelInset;
+			Rect pixelInset13 = this.logo2.guiTexture.pixelInset;
 			pixelInset13.width = 50f;
 			this.logo2.guiTexture.pixelInset = pixelInset13;
-			pixelInset14 = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset14 = this.logo1.guiTexture.pixelInset;
 			pixelInset14.height = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset14;
-			pixelInset15 = this.logo1.guiTexture.pixelInset;
+			Rect pixelInset15 = this.logo1.guiTexture.pixelInset;
 			pixelInset15.width = 50f;
 			this.logo1.guiTexture.pixelInset = pixelInset15;
 			Rect rect = this.logo3.guiTexture.pixelInset;
-			{
-				rect.height = 60f;
-				this.logo3.guiTexture.pixelInset = rect;
-				Rect rect1 = this.logo3.guiTexture.pixelInset;
-				{
-					rect1.width = 60f;
-					this.logo3.guiTexture.pixelInset = rect1;
-				}
-			}
+			rect.height = 60f;
+			this.logo3.guiTexture.pixelInset = rect;
+			Rect rect1 = this.logo3.guiTexture.pixelInset;
+			rect1.width = 60f;
+			this.logo3.guiTexture.pixelInset = rect1;
 		}
 		if (this.count == 440)
 		{
 			UnityEngine.Object.Destroy(this.fis1);
-			{
-				GameObject gameObject4 = GameObject.Find("message2");
-				{
-					gameObject4.guiText.enabled = false;
-					GameObject gameObject5 = GameObject.Find("message3");
-					{
-						gameObject5.guiText.enabled = true;
-						this.fis2 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -1.9f, 0f), Quaternion.identity);
-						GameObject gameObject6 = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
-						{
-							// The force scales with the distance to the target. From (-6.63,-1) to
-							// (4.3,5.7) it is roughly (1093,670).
-							gameObject6.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
-							// The int overload of Random.Range excludes its upper bound, so the
-							// torque is 1, 2 or 3.
-							gameObject6.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
-						}
-					}
-				}
-			}
+			GameObject.Find("message2").guiText.enabled = false;
+			GameObject.Find("message3").guiText.enabled = true;
+			this.fis2 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -1.9f, 0f), Quaternion.identity);
+			GameObject thrown = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
+			// The force scales with the distance to the target. From (-6.63,-1) to
+			// (4.3,5.7) it is roughly (1093,670).
+			thrown.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
+			// The int overload of Random.Range excludes its upper bound, so the
+			// torque is 1, 2 or 3.
+			thrown.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
 		}
 		// The target is reassigned every frame after the frame-440 check, so only the frame-580
 		// throw uses (7.3,0.7).
@@ -167,25 +131,15 @@ public class pregame_events : MonoBehaviour
 		if (this.count == 580)
 		{
 			UnityEngine.Object.Destroy(this.fis1);
-			{
-				GameObject gameObject7 = GameObject.Find("message3");
-				{
-					// message3 is destroyed rather than hidden, so a later Find for it would
-					// return null.
-					UnityEngine.Object.Destroy(gameObject7);
-					UnityEngine.Object.Destroy(this.fis2);
-					GameObject gameObject8 = GameObject.Find("message4");
-					{
-						gameObject8.guiText.enabled = true;
-						this.fis3 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -4.9f, 0f), Quaternion.identity);
-						GameObject gameObject9 = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
-						{
-							gameObject9.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
-							gameObject9.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
-						}
-					}
-				}
-			}
+			// message3 is destroyed rather than hidden, so a later Find for it would
+			// return null.
+			UnityEngine.Object.Destroy(GameObject.Find("message3"));
+			UnityEngine.Object.Destroy(this.fis2);
+			GameObject.Find("message4").guiText.enabled = true;
+			this.fis3 = (GameObject)UnityEngine.Object.Instantiate(this.finger, new Vector3(4.68f, -4.9f, 0f), Quaternion.identity);
+			GameObject thrown = (GameObject)UnityEngine.Object.Instantiate(this.caja_to_throw1, spawn_point, Quaternion.identity);
+			thrown.rigidbody2D.AddForce((throw_target - spawn_point) * 100f);
+			thrown.rigidbody2D.AddTorque(UnityEngine.Random.Range(1, 4));
 		}
 		// At frame 760 the tutorial ends and the menu scene is loaded.
 		if (this.count == 760)
