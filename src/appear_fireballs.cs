@@ -78,7 +78,7 @@ public class appear_fireballs : MonoBehaviour
 			difficulty = 1;
 		}
 		// Spawn interval in frames: 101, 50 or 33 for difficulty 1, 2 or 3.
-		int num = 101 / difficulty;
+		int spawn_interval = 101 / difficulty;
 		// At multiples of 600 (which are also multiples of 300) the banner is hidden; other
 		// multiples of 300 show it, so it alternates every 300 frames.
 		if (count % 600 == 0)
@@ -92,19 +92,19 @@ public class appear_fireballs : MonoBehaviour
 		{
 			objectox.SendMessage("StartShowing", string.Empty);
 		}
-		if (count % num == 0 && is_game_alive)
+		if (count % spawn_interval == 0 && is_game_alive)
 		{
-			Vector3 vector = transform.position;
-			vector.y += UnityEngine.Random.Range(-15f, 15f);
+			Vector3 spawn_position = transform.position;
+			spawn_position.y += UnityEngine.Random.Range(-15f, 15f);
 			// About 80% of spawns are fireballs, the rest barrels.
 			if (UnityEngine.Random.Range(0, 1f) > 0.2f)
 			{
-				UnityEngine.Object.Instantiate(fireball, vector, Quaternion.identity);
+				UnityEngine.Object.Instantiate(fireball, spawn_position, Quaternion.identity);
 				AudioSource.PlayClipAtPoint(clip1, maincamara.transform.position);
 			}
 			else
 			{
-				UnityEngine.Object.Instantiate(barrel, vector, Quaternion.identity);
+				UnityEngine.Object.Instantiate(barrel, spawn_position, Quaternion.identity);
 				AudioSource.PlayClipAtPoint(clip2, maincamara.transform.position);
 			}
 		}

@@ -36,8 +36,8 @@ public class bird_movement : MonoBehaviour
 	public virtual void Update()
 	{
 		// Taps are ignored above 25 units, capping how high the player can climb.
-		bool flag = gameObject.transform.position.y > 25f;
-		if (!collided && !flag)
+		bool too_high = gameObject.transform.position.y > 25f;
+		if (!collided && !too_high)
 		{
 			// The "i" key stands in for a tap when testing in the editor.
 			if (Input.GetKeyUp("i") || (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended))
@@ -79,8 +79,8 @@ public class bird_movement : MonoBehaviour
 		rigidbody.useGravity = true;
 		Vector3 position = transform.position;
 		position.y -= 2f;
-		GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(explosion, position, Quaternion.identity);
-		gameObject.transform.parent = transform;
+		GameObject explosionInstance = (GameObject)UnityEngine.Object.Instantiate(explosion, position, Quaternion.identity);
+		explosionInstance.transform.parent = transform;
 		// Freezes the camera and tells whatever was hit to fall.
 		cameras.SendMessage("stop", string.Empty);
 		elemento.gameObject.SendMessage("stopeme", string.Empty);

@@ -47,17 +47,17 @@ public class child_collision : MonoBehaviour
 		}
 		else if (first_collision)
 		{
-			bool flag = false;
+			bool landed = false;
 			for (int i = 0; i < Cb.contacts.Length; i++)
 			{
 				// A contact below y -1.8 counts as a landing; scoring happens only once since
 				// first_collision goes false.
 				if (Cb.contacts[i].point.y < -1.8f)
 				{
-					flag = true;
+					landed = true;
 				}
 			}
-			if (flag)
+			if (landed)
 			{
 				manager.SendMessage("enemy_saved", string.Empty);
 				manager.SendMessage("update_points", 1);

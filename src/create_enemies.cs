@@ -76,10 +76,10 @@ public class create_enemies : MonoBehaviour
 				localScale.y = 1.5f;
 				element_enemyx.transform.localScale = localScale;
 				element_enemyx.rigidbody2D.mass = 2.3f;
-				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.9f, 7f), UnityEngine.Random.Range(0, 8)), Quaternion.identity);
+				GameObject enemy = (GameObject)UnityEngine.Object.Instantiate(element_enemyx, new Vector2(UnityEngine.Random.Range(-1.9f, 7f), UnityEngine.Random.Range(0, 8)), Quaternion.identity);
 				// make_big marks the spawned instance big, so it needs two heavy box hits before
 				// going down.
-				gameObject.SendMessage("make_big", 1);
+				enemy.SendMessage("make_big", 1);
 			}
 			else
 			{
