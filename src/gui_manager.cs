@@ -79,11 +79,11 @@ public class gui_manager : MonoBehaviour
 			{
 				if (this.remaining_lifes == 0)
 				{
-                    // The ad object is looked up by name here, so the scene must contain an object
-                    // called "AdMobPlugin" when the last life is lost.
-                    GameObject gameObject = GameObject.Find("AdMobPlugin");
+					// The ad object is looked up by name here, so the scene must contain an object
+					// called "AdMobPlugin" when the last life is lost.
+					GameObject ad_plugin = GameObject.Find("AdMobPlugin");
 					{
-						gameObject.SendMessage("StopShowing", "");
+						ad_plugin.SendMessage("StopShowing", "");
 						this.life_heart1.guiTexture.enabled = false;
 						this.camara.GetComponents<AudioSource>()[0].audio.Play();
 						this.is_game_alive = false;
